@@ -8,15 +8,15 @@ namespace Component.Permission.Droid.Bluetooth
 {
     public class BluetoothPermissionManager: IBluetoothPermissionManager
     {
-        public async Task<Tuple<PermissionStatus, System.Type>> CheckPermissionStatus()
+        public async Task<Tuple<PermissionStatus, Type>> CheckPermissionStatus()
         {
             if(Build.VERSION.SdkInt < BuildVersionCodes.S)
-                return new Tuple<PermissionStatus, System.Type>(await Permissions.CheckStatusAsync<Permissions.LocationWhenInUse>(), typeof(Permissions.LocationWhenInUse));
+                return new Tuple<PermissionStatus, Type>(await Permissions.CheckStatusAsync<Permissions.LocationWhenInUse>(), typeof(Permissions.LocationWhenInUse));
             
-            return new Tuple<PermissionStatus, System.Type>(await Permissions.CheckStatusAsync<BluetoothPermission>(), typeof(BluetoothPermission));
+            return new Tuple<PermissionStatus, Type>(await Permissions.CheckStatusAsync<BluetoothPermission>(), typeof(BluetoothPermission));
         }
 
-        public async Task<Tuple<PermissionStatus, System.Type>> RequestPermission()
+        public async Task<Tuple<PermissionStatus, Type>> RequestPermission()
         {
 	        if(Build.VERSION.SdkInt >= BuildVersionCodes.S)
             {
@@ -28,7 +28,7 @@ namespace Component.Permission.Droid.Bluetooth
                     status = await Permissions.CheckStatusAsync<BluetoothPermission>();
                 }
 
-                return new Tuple<PermissionStatus, System.Type>(status, typeof(BluetoothPermission));
+                return new Tuple<PermissionStatus, Type>(status, typeof(BluetoothPermission));
             }
             else
             {
@@ -40,7 +40,7 @@ namespace Component.Permission.Droid.Bluetooth
                     status = await Permissions.CheckStatusAsync<Permissions.LocationWhenInUse>();
                 }
 
-                return new Tuple<PermissionStatus, System.Type>(status, typeof(Permissions.LocationWhenInUse));
+                return new Tuple<PermissionStatus, Type>(status, typeof(Permissions.LocationWhenInUse));
             }
         }
     }
